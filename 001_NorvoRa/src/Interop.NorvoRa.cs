@@ -36,6 +36,157 @@ namespace NorvoRa
 		public virtual extern eErrorsManagement Monitoring([In] [MarshalAs(UnmanagedType.Interface)] ErrObject objError, [In] [MarshalAs(UnmanagedType.IDispatch)] object objApp, [In] [MarshalAs(UnmanagedType.BStr)] string sModuleName, [In] [MarshalAs(UnmanagedType.BStr)] string sFunctionName, [In] bool bCustom = false);
 		[MethodImpl(MethodImplOptions.InternalCall), DispId(1610809362)]
 		public virtual extern void ClearError();
+		[DispId(1745027087)]
+		public virtual extern string StepName
+		{
+			[MethodImpl(MethodImplOptions.InternalCall), DispId(1745027087)]
+			[return: MarshalAs(UnmanagedType.BStr)]
+			get;
+			[MethodImpl(MethodImplOptions.InternalCall), DispId(1745027087)]
+			[param: In, MarshalAs(UnmanagedType.BStr)]
+			set;
+		}
+		[DispId(1745027086)]
+		public virtual extern bool ShowDetails
+		{
+			[MethodImpl(MethodImplOptions.InternalCall), DispId(1745027086)]
+			get;
+			[MethodImpl(MethodImplOptions.InternalCall), DispId(1745027086)]
+			[param: In]
+			set;
+		}
+		[DispId(1745027085)]
+		public virtual extern string LogFile
+		{
+			[MethodImpl(MethodImplOptions.InternalCall), DispId(1745027085)]
+			[return: MarshalAs(UnmanagedType.BStr)]
+			get;
+			[MethodImpl(MethodImplOptions.InternalCall), DispId(1745027085)]
+			[param: In, MarshalAs(UnmanagedType.BStr)]
+			set;
+		}
+		[DispId(1745027084)]
+		public virtual extern string ExternalTag
+		{
+			[MethodImpl(MethodImplOptions.InternalCall), DispId(1745027084)]
+			[return: MarshalAs(UnmanagedType.BStr)]
+			get;
+			[MethodImpl(MethodImplOptions.InternalCall), DispId(1745027084)]
+			[param: In, MarshalAs(UnmanagedType.BStr)]
+			set;
+		}
+		[DispId(1745027083)]
+		public virtual extern string CustomText
+		{
+			[MethodImpl(MethodImplOptions.InternalCall), DispId(1745027083)]
+			[return: MarshalAs(UnmanagedType.BStr)]
+			get;
+			[MethodImpl(MethodImplOptions.InternalCall), DispId(1745027083)]
+			[param: In, MarshalAs(UnmanagedType.BStr)]
+			set;
+		}
+		[DispId(1745027082)]
+		public virtual extern eErrorsManagement Action
+		{
+			[MethodImpl(MethodImplOptions.InternalCall), DispId(1745027082)]
+			get;
+			[MethodImpl(MethodImplOptions.InternalCall), DispId(1745027082)]
+			[param: In]
+			set;
+		}
+		[DispId(1745027081)]
+		public virtual extern int ErrsCount
+		{
+			[MethodImpl(MethodImplOptions.InternalCall), DispId(1745027081)]
+			get;
+			[MethodImpl(MethodImplOptions.InternalCall), DispId(1745027081)]
+			[param: In]
+			set;
+		}
+		[DispId(1745027080)]
+		public virtual extern int MaxLogLength
+		{
+			[MethodImpl(MethodImplOptions.InternalCall), DispId(1745027080)]
+			get;
+			[MethodImpl(MethodImplOptions.InternalCall), DispId(1745027080)]
+			[param: In]
+			set;
+		}
+		[DispId(1745027079)]
+		public virtual extern string ErrDescription
+		{
+			[MethodImpl(MethodImplOptions.InternalCall), DispId(1745027079)]
+			[return: MarshalAs(UnmanagedType.BStr)]
+			get;
+			[MethodImpl(MethodImplOptions.InternalCall), DispId(1745027079)]
+			[param: In, MarshalAs(UnmanagedType.BStr)]
+			set;
+		}
+		[DispId(1745027078)]
+		public virtual extern string ErrHelpFile
+		{
+			[MethodImpl(MethodImplOptions.InternalCall), DispId(1745027078)]
+			[return: MarshalAs(UnmanagedType.BStr)]
+			get;
+			[MethodImpl(MethodImplOptions.InternalCall), DispId(1745027078)]
+			[param: In, MarshalAs(UnmanagedType.BStr)]
+			set;
+		}
+		[DispId(1745027077)]
+		public virtual extern string ErrSource
+		{
+			[MethodImpl(MethodImplOptions.InternalCall), DispId(1745027077)]
+			[return: MarshalAs(UnmanagedType.BStr)]
+			get;
+			[MethodImpl(MethodImplOptions.InternalCall), DispId(1745027077)]
+			[param: In, MarshalAs(UnmanagedType.BStr)]
+			set;
+		}
+		[DispId(1745027076)]
+		public virtual extern int ErrHelpContext
+		{
+			[MethodImpl(MethodImplOptions.InternalCall), DispId(1745027076)]
+			get;
+			[MethodImpl(MethodImplOptions.InternalCall), DispId(1745027076)]
+			[param: In]
+			set;
+		}
+		[DispId(1745027075)]
+		public virtual extern int ErrLastDllError
+		{
+			[MethodImpl(MethodImplOptions.InternalCall), DispId(1745027075)]
+			get;
+			[MethodImpl(MethodImplOptions.InternalCall), DispId(1745027075)]
+			[param: In]
+			set;
+		}
+		[DispId(1745027074)]
+		public virtual extern int ErrNumber
+		{
+			[MethodImpl(MethodImplOptions.InternalCall), DispId(1745027074)]
+			get;
+			[MethodImpl(MethodImplOptions.InternalCall), DispId(1745027074)]
+			[param: In]
+			set;
+		}
+		[DispId(1745027073)]
+		public virtual extern int ErrLine
+		{
+			[MethodImpl(MethodImplOptions.InternalCall), DispId(1745027073)]
+			get;
+			[MethodImpl(MethodImplOptions.InternalCall), DispId(1745027073)]
+			[param: In]
+			set;
+		}
+		[DispId(1745027072)]
+		public virtual extern bool NeverAsk
+		{
+			[MethodImpl(MethodImplOptions.InternalCall), DispId(1745027072)]
+			get;
+			[MethodImpl(MethodImplOptions.InternalCall), DispId(1745027072)]
+			[param: In]
+			set;
+		}
 		[MethodImpl(MethodImplOptions.InternalCall), DispId(1610809372)]
 		public virtual extern void Finalize();
 		public virtual extern event __xnErrors_OnErrorEventHandler OnError;

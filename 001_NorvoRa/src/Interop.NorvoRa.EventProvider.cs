@@ -1,0 +1,32 @@
+using System;
+using System.Runtime.InteropServices;
+using System.Threading;
+
+namespace NorvoRa
+{
+	internal sealed partial class __xnErrors_EventProvider
+	{
+		public void Finalize()
+		{
+			Monitor.Enter(this);
+			try
+			{
+				if (m_ConnectionPoint != null)
+				{
+					foreach (__xnErrors_SinkHelper _xnErrors_SinkHelper in m_aEventSinkHelpers)
+					{
+						m_ConnectionPoint.Unadvise(_xnErrors_SinkHelper.m_dwCookie);
+					}
+					Marshal.ReleaseComObject(m_ConnectionPoint);
+				}
+			}
+			catch (Exception)
+			{
+			}
+			finally
+			{
+				Monitor.Exit(this);
+			}
+		}
+	}
+}
