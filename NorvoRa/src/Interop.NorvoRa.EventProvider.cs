@@ -13,9 +13,9 @@ namespace NorvoRa
 			{
 				if (m_ConnectionPoint != null)
 				{
-					foreach (__xnErrors_SinkHelper _xnErrors_SinkHelper in m_aEventSinkHelpers)
+					foreach (__xnErrors_SinkHelper helper in m_aEventSinkHelpers)
 					{
-						m_ConnectionPoint.Unadvise(_xnErrors_SinkHelper.m_dwCookie);
+						m_ConnectionPoint.Unadvise(helper.m_dwCookie);
 					}
 					Marshal.ReleaseComObject(m_ConnectionPoint);
 				}

@@ -246,28 +246,8 @@ namespace NorvoRa
 
 		private void Init()
 		{
-			IConnectionPoint ppCP = null;
-			Guid riid = new Guid(new byte[]
-			{
-				238,
-				34,
-				20,
-				74,
-				115,
-				142,
-				148,
-				69,
-				137,
-				76,
-				149,
-				150,
-				197,
-				99,
-				218,
-				8
-			});
-			m_ConnectionPointContainer.FindConnectionPoint(ref riid, out ppCP);
-			m_ConnectionPoint = (IConnectionPoint)ppCP;
+			Guid riid = typeof(__xnErrors).GUID;
+			m_ConnectionPointContainer.FindConnectionPoint(ref riid, out m_ConnectionPoint);
 			m_aEventSinkHelpers = new ArrayList();
 		}
 
@@ -282,12 +262,10 @@ namespace NorvoRa
 					{
 						Init();
 					}
-					__xnErrors_SinkHelper _xnErrors_SinkHelper = new __xnErrors_SinkHelper();
-					int pdwCookie = 0;
-					m_ConnectionPoint.Advise(_xnErrors_SinkHelper, out pdwCookie);
-					_xnErrors_SinkHelper.m_dwCookie = pdwCookie;
-					_xnErrors_SinkHelper.m_OnErrorDelegate = value;
-					m_aEventSinkHelpers.Add(_xnErrors_SinkHelper);
+					__xnErrors_SinkHelper helper = new __xnErrors_SinkHelper();
+					m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
+					helper.m_OnErrorDelegate = value;
+					m_aEventSinkHelpers.Add(helper);
 				}
 				finally
 				{
@@ -302,16 +280,16 @@ namespace NorvoRa
 					if (m_aEventSinkHelpers != null)
 					{
 						int count = m_aEventSinkHelpers.Count;
-						int num = 0;
+						int index = 0;
 						if (0 < count)
 						{
 							while (true)
 							{
-								__xnErrors_SinkHelper _xnErrors_SinkHelper = (__xnErrors_SinkHelper)m_aEventSinkHelpers[num];
-								if (_xnErrors_SinkHelper.m_OnErrorDelegate != null && _xnErrors_SinkHelper.m_OnErrorDelegate.Equals(value))
+								__xnErrors_SinkHelper helper = (__xnErrors_SinkHelper)m_aEventSinkHelpers[index];
+								if (helper.m_OnErrorDelegate != null && helper.m_OnErrorDelegate.Equals(value))
 								{
-									m_aEventSinkHelpers.RemoveAt(num);
-									m_ConnectionPoint.Unadvise(_xnErrors_SinkHelper.m_dwCookie);
+									m_aEventSinkHelpers.RemoveAt(index);
+									m_ConnectionPoint.Unadvise(helper.m_dwCookie);
 									if (count <= 1)
 									{
 										Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -320,8 +298,8 @@ namespace NorvoRa
 									}
 									break;
 								}
-								num++;
-								if (num >= count)
+								index++;
+								if (index >= count)
 								{
 									break;
 								}
