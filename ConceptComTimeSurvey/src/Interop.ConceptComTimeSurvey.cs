@@ -8,7 +8,7 @@ namespace ConceptComTimeSurvey
     using ZenrorioComDatabase;
     [ComImport, InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     [Guid("74AC5F44-0416-4432-93AC-6666838F32E1")]
-    [TypeLibType(0x1090)]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FHidden)]
     public interface __cptTimeSurveyQty
     {
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(1)]
@@ -56,9 +56,7 @@ namespace ConceptComTimeSurvey
                     this.Init();
                 }
                 __cptTimeSurveyQty_SinkHelper item = new __cptTimeSurveyQty_SinkHelper();
-                int pdwCookie = 0;
-                this.m_ConnectionPoint.Advise(item, out pdwCookie);
-                item.m_dwCookie = pdwCookie;
+                this.m_ConnectionPoint.Advise(item, out item.m_dwCookie);
                 item.m_ChangeRilRightDelegate = value;
                 this.m_aEventSinkHelpers.Add(item);
             }
@@ -72,10 +70,8 @@ namespace ConceptComTimeSurvey
 
         private void Init()
         {
-            IConnectionPoint ppCP = null;
-            Guid riid = new Guid(new byte[] { 0x44, 0x5f, 0xac, 0x74, 0x16, 4, 50, 0x44, 0x93, 0xac, 0x66, 0x66, 0x83, 0x8f, 50, 0xe1 });
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref riid, out ppCP);
-            this.m_ConnectionPoint = (IConnectionPoint) ppCP;
+            Guid riid = typeof(__cptTimeSurveyQty).GUID;
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref riid, out this.m_ConnectionPoint);
             this.m_aEventSinkHelpers = new ArrayList();
         }
 
@@ -112,7 +108,7 @@ namespace ConceptComTimeSurvey
             }
         }
     }
-    [TypeLibType(0x10d0), ComImport, Guid("1D281BA2-974D-4567-B3CC-8B2D0C5EE79F"), ComConversionLoss]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FHidden), ComImport, Guid("1D281BA2-974D-4567-B3CC-8B2D0C5EE79F"), ComConversionLoss]
     public interface _cptTimeSurvey
     {
         [MethodImpl(MethodImplOptions.InternalCall), SpecialName, DispId(0x68030000)]
@@ -167,13 +163,13 @@ namespace ConceptComTimeSurvey
         [return: MarshalAs(UnmanagedType.BStr)]
         string GetTable([MarshalAs(UnmanagedType.BStr), In] string sTable, [MarshalAs(UnmanagedType.BStr), In] string sFirm, [Optional, DefaultParameterValue(true), In, Out] ref bool bAddSpaces);
     }
-    [TypeLibType(0x10d0), ComImport, Guid("08E2E0DA-2C52-4F07-BF33-32E0DEE53B86")]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FHidden), ComImport, Guid("08E2E0DA-2C52-4F07-BF33-32E0DEE53B86")]
     public interface _cptTimeSurveyDet
     {
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x6003000b)]
         void ResetSurveyID();
     }
-    [TypeLibType(0x10d0), ComImport, Guid("D64107A1-A83E-4E4A-AD28-6ADECC7AA5F8")]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FHidden), ComImport, Guid("D64107A1-A83E-4E4A-AD28-6ADECC7AA5F8")]
     public interface _cptTimeSurveyDets
     {
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x60030005)]
@@ -181,14 +177,14 @@ namespace ConceptComTimeSurvey
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x60030006)]
         void RestoreOriginalQuantities([DefaultParameterValue(true), Optional, In] bool bRestoreChildren);
     }
-    [ComImport, TypeLibType(0x10d0), Guid("2D5473CC-811B-4080-AE21-4AE11F6B18F5")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FHidden), Guid("2D5473CC-811B-4080-AE21-4AE11F6B18F5")]
     public interface _cptTimeSurveyErrs : IEnumerable
     {
-        [MethodImpl(MethodImplOptions.InternalCall), DispId(-4), TypeLibFunc((short) 0x40)]
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(-4), TypeLibFunc(TypeLibFuncFlags.FHidden)]
         [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
         new IEnumerator GetEnumerator();
     }
-    [ComImport, TypeLibType(0x10d0), Guid("7E2BE6E0-3064-4FB5-9AC7-A18579AA95DD")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FHidden), Guid("7E2BE6E0-3064-4FB5-9AC7-A18579AA95DD")]
     public interface _cptTimeSurveyObj
     {
         [MethodImpl(MethodImplOptions.InternalCall), SpecialName, DispId(0x68030002)]
@@ -202,7 +198,7 @@ namespace ConceptComTimeSurvey
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x6003000e)]
         void ResetSurveyID();
     }
-    [TypeLibType(0x10d0), Guid("45FCDAB0-265F-4D36-987A-1F91F08CCDDE"), ComImport]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FHidden), Guid("45FCDAB0-265F-4D36-987A-1F91F08CCDDE"), ComImport]
     public interface _cptTimeSurveyQty
     {
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x6003000a)]
